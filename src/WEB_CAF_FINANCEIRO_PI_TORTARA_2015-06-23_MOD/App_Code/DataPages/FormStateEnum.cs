@@ -1,0 +1,9 @@
+namespace PROJETO.DataPages
+{
+    public enum FormStateEnum
+    {
+        Normal,
+        Insert,
+        Edit
+    }
+}

@@ -1,0 +1,8 @@
+namespace PROJETO.DataProviders
+{
+    public enum FormPositioningEnum
+    {
+        CurrentPosition,
+        Selected
+    }
+}

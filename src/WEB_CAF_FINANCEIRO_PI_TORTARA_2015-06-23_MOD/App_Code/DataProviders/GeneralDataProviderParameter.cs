@@ -1,0 +1,7 @@
+namespace PROJETO.DataProviders
+{
+    public class GeneralDataProviderParameter
+    {
+        public readonly GeneralDataField Parameter = new GeneralDataField();
+    }
+}

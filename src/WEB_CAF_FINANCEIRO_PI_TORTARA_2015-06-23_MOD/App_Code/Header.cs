@@ -1,0 +1,7 @@
+namespace PROJETO
+{
+    // Header.ascx: the site's title.
+    public class Header : System.Web.UI.UserControl
+    {
+    }
+}

@@ -15,6 +15,7 @@ error_log $RUN/error.log;
 events {}
 http {
     access_log off;
+    charset utf-8;
     client_body_temp_path $RUN;
     server {
         listen 127.0.0.1:$PORT;

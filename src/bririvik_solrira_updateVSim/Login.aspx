@@ -4,7 +4,11 @@
     void Entrar(object sender, EventArgs e)
     {
         if (FormsAuthentication.Authenticate(Usuario.Text, Senha.Text))
-            FormsAuthentication.RedirectFromLoginPage(Usuario.Text, false);
+        {
+            // Mono's RedirectFromLoginPage goes to index.aspx when there is no ReturnUrl, whatever defaultUrl says.
+            FormsAuthentication.SetAuthCookie(Usuario.Text, false);
+            Response.Redirect(Request.QueryString["ReturnUrl"] ?? FormsAuthentication.DefaultUrl);
+        }
         else
             Mensagem.Text = "Usuário ou senha inválidos.";
     }

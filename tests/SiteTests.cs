@@ -46,7 +46,7 @@ public class SiteTests
     }
 
     string GerarParcelas(string Descricao, string Data) => Post(Gerar, Get(Gerar), "RadTextBox1", Descricao, "DatePicker1", Data, "ComboBox1", "S",
-        "ComboBox2", "1", "ComboBox5", "2", "ComboBox4", "3", "ComboBox3", "2", "RadTextBox2", "3", "RadTextBox3", "150", "Button24", "Gerar");
+        "ComboBox2", "1", "ComboBox5", "2", "ComboBox4", "3", "ComboBox3", "2", "RadTextBox2", "3", "RadTextBox3", "150,50", "Button24", "Gerar");
 
     [Fact]
     public void GerarParcelas_EscreveUmaParcelaPorMes_ESemDataMostraOErro()
@@ -54,7 +54,7 @@ public class SiteTests
         string Page = GerarParcelas("Aluguel", "2027-01-31");
         Assert.Contains("value=\"Aluguel\"", Page);
         Assert.Matches("<option value=\"3\" selected=\"selected\">\\s*Aluguel", Page);
-        Assert.Equal("2027-01-31|1|150|S|3|Aluguel|2|1|2|3\n2027-02-28|2|150|S|3|Aluguel|2|1|2|3\n2027-03-31|3|150|S|3|Aluguel|2|1|2|3",
+        Assert.Equal("2027-01-31|1|150.5|S|3|Aluguel|2|1|2|3\n2027-02-28|2|150.5|S|3|Aluguel|2|1|2|3\n2027-03-31|3|150.5|S|3|Aluguel|2|1|2|3",
             Sql("SELECT date(LAN_DATA_VENCIMENTO), LAN_PARCELA, LAN_VALOR, LAN_TIPO, CAT_ID, CAT_NOME, CON_ID, CC_ID, CG_ID, LAN_QTD_PARCELAS FROM TB_LANCAMENTO WHERE LAN_DESCRICAO = 'Aluguel' ORDER BY 1"));
 
         Page = GerarParcelas("Sem data", "");

@@ -33,7 +33,7 @@ namespace PROJETO.DataPages
         public string CBCatIDField = "";
         public string CBContaField = "";
         public int TXTParcelasField = 0;
-        public int TxtValorField = 0;
+        public double TxtValorField = 0;
         public long PAR_CAT_TRANSFField = 0;
         public long CC_SAIDA_CONTRIBUICAOMMField = 0;
         public long PAR_CENTROCUSTOField = 0;
@@ -363,7 +363,7 @@ namespace PROJETO.DataPages
 
             try
             {
-                TxtValorField = Int32.Parse(RadTextBox3.Text);
+                TxtValorField = Double.Parse(RadTextBox3.Text, System.Globalization.CultureInfo.CurrentCulture);
             }
             catch
             {

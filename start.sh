@@ -5,7 +5,7 @@
 set -e
 cd "$(dirname "$0")"
 PORT=${PORT:-8080}
-WEBROOT=${WEBROOT:-$PWD/src/bririvik_solrira_updateVSim}
+WEBROOT=${WEBROOT:-$PWD/src/Site}
 dotnet build src/Program.csproj -nologo -v q
 [ -f "$WEBROOT/App_Data/cafinpi.db" ] || sqlite3 "$WEBROOT/App_Data/cafinpi.db" < "$WEBROOT/App_Data/schema.sql"
 RUN=$(mktemp -d)

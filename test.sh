@@ -6,7 +6,7 @@ cd "$(dirname "$0")"
 PORT=${PORT:-8090}
 dotnet build src/Program.csproj -nologo -v q
 SITE=$(mktemp -d)
-cp -r src/bririvik_solrira_updateVSim/. "$SITE"
+cp -r src/Site/. "$SITE"
 rm -f "$SITE/App_Data/cafinpi.db"
 PORT=$PORT WEBROOT=$SITE setsid ./start.sh > "$SITE.log" 2>&1 &
 SERVER=$!

@@ -92,7 +92,7 @@ namespace Telerik.Web.UI
             if (Items.Count == 0 && ItemsRequested != null)
                 ItemsRequested(this, new RadComboBoxItemsRequestedEventArgs
                 {
-                    Context = new Dictionary<string, object> { { "AllowFilter", Attributes["AllowFilter"] }, { "ItemsCount", 0 }, { "ClientFields", new Dictionary<string, object>() } },
+                    Context = new Dictionary<string, object> { { "AllowFilter", Attributes["AllowFilter"] }, { "ClientFields", new Dictionary<string, object>() } },
                     Text = ""
                 });
         }

@@ -488,7 +488,6 @@ namespace PROJETO.DataPages
         }
         protected void ___Button24_OnClick(object sender, EventArgs e)
         {
-            bool Success = true;
             try
             {
                 Processo_GerarProcessProvider Prov = new Processo_GerarProcessProvider(this);
@@ -512,7 +511,6 @@ namespace PROJETO.DataPages
             }
             catch (Exception ex)
             {
-                Success = false;
                 PageErrors.Add("Error", ex.Message);
                 ShowErrors();
             }
@@ -544,57 +542,48 @@ namespace PROJETO.DataPages
         }
         protected void ___ComboBox1_OnItemsRequested(object sender, RadComboBoxItemsRequestedEventArgs e)
         {
-            var filter = ((IDictionary<string, object>)e.Context).FirstOrDefault(c => c.Key == "AllowFilter");
+            var filter = e.Context.FirstOrDefault(c => c.Key == "AllowFilter");
             bool allowFilter = false;
             if (filter.Value != null)
                 allowFilter = Convert.ToBoolean(filter.Value);
-
-            int itemsCount = Convert.ToInt32(((IDictionary<string, object>)e.Context)["ItemsCount"]);
 
             e.EndOfItems = PageProvider.FillCombo(PageProvider.ComboBox1Items, sender as RadComboBox, e.NumberOfItems, e.Text, allowFilter);
         }
         protected void ___ComboBox2_OnItemsRequested(object sender, RadComboBoxItemsRequestedEventArgs e)
         {
-            var filter = ((IDictionary<string, object>)e.Context).FirstOrDefault(c => c.Key == "AllowFilter");
+            var filter = e.Context.FirstOrDefault(c => c.Key == "AllowFilter");
             bool allowFilter = false;
             if (filter.Value != null)
                 allowFilter = Convert.ToBoolean(filter.Value);
-
-            int itemsCount = Convert.ToInt32(((IDictionary<string, object>)e.Context)["ItemsCount"]);
 
             e.EndOfItems = PageProvider.FillCombo(PageProvider.ComboBox2Provider, sender as RadComboBox, e.NumberOfItems, e.Text, allowFilter);
         }
         protected void ___ComboBox5_OnItemsRequested(object sender, RadComboBoxItemsRequestedEventArgs e)
         {
-            var filter = ((IDictionary<string, object>)e.Context).FirstOrDefault(c => c.Key == "AllowFilter");
+            var filter = e.Context.FirstOrDefault(c => c.Key == "AllowFilter");
             bool allowFilter = false;
             if (filter.Value != null)
                 allowFilter = Convert.ToBoolean(filter.Value);
-
-            int itemsCount = Convert.ToInt32(((IDictionary<string, object>)e.Context)["ItemsCount"]);
 
             e.EndOfItems = PageProvider.FillCombo(PageProvider.ComboBox5Provider, sender as RadComboBox, e.NumberOfItems, e.Text, allowFilter);
         }
         protected void ___ComboBox4_OnItemsRequested(object sender, RadComboBoxItemsRequestedEventArgs e)
         {
-            var filter = ((IDictionary<string, object>)e.Context).FirstOrDefault(c => c.Key == "AllowFilter");
+            var filter = e.Context.FirstOrDefault(c => c.Key == "AllowFilter");
             bool allowFilter = false;
             if (filter.Value != null)
                 allowFilter = Convert.ToBoolean(filter.Value);
 
-            int itemsCount = Convert.ToInt32(((IDictionary<string, object>)e.Context)["ItemsCount"]);
-            Dictionary<string, object> AddlFilters = ((IDictionary<string, object>)e.Context)["ClientFields"] as Dictionary<string, object>;
+            Dictionary<string, object> AddlFilters = e.Context["ClientFields"] as Dictionary<string, object>;
 
             e.EndOfItems = PageProvider.FillCombo(PageProvider.ComboBox4Provider, sender as RadComboBox, e.NumberOfItems, e.Text, allowFilter, AddlFilters);
         }
         protected void ___ComboBox3_OnItemsRequested(object sender, RadComboBoxItemsRequestedEventArgs e)
         {
-            var filter = ((IDictionary<string, object>)e.Context).FirstOrDefault(c => c.Key == "AllowFilter");
+            var filter = e.Context.FirstOrDefault(c => c.Key == "AllowFilter");
             bool allowFilter = false;
             if (filter.Value != null)
                 allowFilter = Convert.ToBoolean(filter.Value);
-
-            int itemsCount = Convert.ToInt32(((IDictionary<string, object>)e.Context)["ItemsCount"]);
 
             e.EndOfItems = PageProvider.FillCombo(PageProvider.ComboBox3Provider, sender as RadComboBox, e.NumberOfItems, e.Text, allowFilter);
         }

@@ -39,8 +39,7 @@ namespace PROJETO.DataPages
 
 	protected override void OnInit(System.EventArgs e)
 	{
-		var ParamRel_query_param = HttpContext.Current.Request.QueryString["ParamRel"];
-		ParamRel = ParamRel_query_param;
+		ParamRel = HttpContext.Current.Request.QueryString["ParamRel"];
 		try
 		{
 			if (String.IsNullOrEmpty(ParamRel))
@@ -49,8 +48,7 @@ namespace PROJETO.DataPages
 		catch { } 
 		if (String.IsNullOrEmpty(ParamRel))
 		ParamRel = "0";
-		var ParamIgreja_query_param = HttpContext.Current.Request.QueryString["ParamIgreja"];
-		ParamIgreja = ParamIgreja_query_param;
+		ParamIgreja = HttpContext.Current.Request.QueryString["ParamIgreja"];
 		try
 		{
 			if (String.IsNullOrEmpty(ParamIgreja))
@@ -172,7 +170,7 @@ namespace PROJETO.DataPages
 	
 	public override void CreateProvider()
 	{
-		PageProvider = new PrvSelecionarMesPageProvider(this as PROJETO.DataProviders.IGeneralDataProvider);
+		PageProvider = new PrvSelecionarMesPageProvider(this);
 	}
 	
 	private void InitializePageContent()
@@ -243,8 +241,8 @@ namespace PROJETO.DataPages
 	{
 		try
 		{
-			ComboBox1.SelectedValue  = EnvironmentVariable.ActualMonth.ToString().ToString();
-			ComboBox1.Text = PageProvider.ComboBox1Items.Where(p => p.Value == EnvironmentVariable.ActualMonth.ToString().ToString())
+			ComboBox1.SelectedValue  = EnvironmentVariable.ActualMonth.ToString();
+			ComboBox1.Text = PageProvider.ComboBox1Items.Where(p => p.Value == EnvironmentVariable.ActualMonth.ToString())
 			.FirstOrDefault()
 			.Text;
 		}
@@ -279,8 +277,8 @@ namespace PROJETO.DataPages
 		Label2.Text = Label2.Text.Replace(">", "&gt;");
 		try
 		{
-			ComboBox1.SelectedValue  = EnvironmentVariable.ActualMonth.ToString().ToString();
-			ComboBox1.Text = PageProvider.ComboBox1Items.Where(p => p.Value == EnvironmentVariable.ActualMonth.ToString().ToString())
+			ComboBox1.SelectedValue  = EnvironmentVariable.ActualMonth.ToString();
+			ComboBox1.Text = PageProvider.ComboBox1Items.Where(p => p.Value == EnvironmentVariable.ActualMonth.ToString())
 			.FirstOrDefault()
 			.Text;
 		}
@@ -430,7 +428,6 @@ namespace PROJETO.DataPages
 protected void ___Button1_OnClick(object sender, EventArgs e)
 {
 	String url;
-	Exception Ex;
 	try
 	{
 		if (int.Parse(ParamRel) == 1)
@@ -450,16 +447,14 @@ protected void ___Button1_OnClick(object sender, EventArgs e)
 					AjaxPanel.ResponseScripts.Add("NavigatePopup('" + url + "');");
 				}
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				Ex = ex;
 			}
 		}
 	}
 	catch (Exception ex)
 	{
-		Ex = ex;
-		PageErrors.Add("Error", Ex.Message);
+		PageErrors.Add("Error", ex.Message);
 		ShowErrors();
 	}
 	try
@@ -481,16 +476,14 @@ protected void ___Button1_OnClick(object sender, EventArgs e)
 					AjaxPanel.ResponseScripts.Add("NavigatePopup('" + url + "');");
 				}
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				Ex = ex;
 			}
 		}
 	}
 	catch (Exception ex)
 	{
-		Ex = ex;
-		PageErrors.Add("Error", Ex.Message);
+		PageErrors.Add("Error", ex.Message);
 		ShowErrors();
 	}
 	try
@@ -512,16 +505,14 @@ protected void ___Button1_OnClick(object sender, EventArgs e)
 					AjaxPanel.ResponseScripts.Add("NavigatePopup('" + url + "');");
 				}
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				Ex = ex;
 			}
 		}
 	}
 	catch (Exception ex)
 	{
-		Ex = ex;
-		PageErrors.Add("Error", Ex.Message);
+		PageErrors.Add("Error", ex.Message);
 		ShowErrors();
 	}
 	try
@@ -543,16 +534,14 @@ protected void ___Button1_OnClick(object sender, EventArgs e)
 					AjaxPanel.ResponseScripts.Add("NavigatePopup('" + url + "');");
 				}
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				Ex = ex;
 			}
 		}
 	}
 	catch (Exception ex)
 	{
-		Ex = ex;
-		PageErrors.Add("Error", Ex.Message);
+		PageErrors.Add("Error", ex.Message);
 		ShowErrors();
 	}
 	try
@@ -575,16 +564,14 @@ protected void ___Button1_OnClick(object sender, EventArgs e)
 					AjaxPanel.ResponseScripts.Add("NavigatePopup('" + url + "');");
 				}
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				Ex = ex;
 			}
 		}
 	}
 	catch (Exception ex)
 	{
-		Ex = ex;
-		PageErrors.Add("Error", Ex.Message);
+		PageErrors.Add("Error", ex.Message);
 		ShowErrors();
 	}
 }
@@ -599,7 +586,6 @@ protected void ___Button1_OnClick(object sender, EventArgs e)
 		bool AllowFilter = false;
 		if (FilterAttribute.Value != null)
 		AllowFilter = Convert.ToBoolean(FilterAttribute.Value);
-		var ItemsCount = Convert.ToInt32(e.Context["ItemsCount"]);
 		e.EndOfItems = PageProvider.FillCombo(PageProvider.ComboBox1Items, sender as RadComboBox, e.NumberOfItems, e.Text, AllowFilter);
 	}
 	

@@ -63,7 +63,6 @@ namespace PROJETO
 protected void ___Button34_OnClick(object sender, EventArgs e)
 {
 	String url;
-	Exception Ex;
 	try
 	{
 		url = this.ResolveUrl("~/Relatorios/EntradaMembroSemanal.aspx?Paramigreja={Paramigreja}&ParamCNPJ={ParamCNPJ}");
@@ -73,14 +72,12 @@ protected void ___Button34_OnClick(object sender, EventArgs e)
 		{
 			ClientScript.RegisterStartupScript(this.GetType(), "OnClick_Nova janela do Browser", "<script>NavigatePopup('" + url + "');</script>");
 		}
-		catch (Exception ex)
+		catch (Exception)
 		{
-			Ex = ex;
 		}
 	}
-	catch (Exception ex)
+	catch (Exception)
 	{
-		Ex = ex;
 	}
 }
 	protected override void InitializeCulture()
